@@ -1,0 +1,11 @@
+namespace EvviTia
+{
+    /// <summary>
+    /// Interaction logic for App.xaml
+    /// </summary>
+    public partial class App
+    {
+        
+    }
+
+}
