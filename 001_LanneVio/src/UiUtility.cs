@@ -11,7 +11,7 @@ using LanneVio.Core;
 using LanneVio.Localization;
 using LanneVio.UI;
 
-namespace LanneVio
+namespace LanneVio.Core
 {
     public class UiUtility
     {

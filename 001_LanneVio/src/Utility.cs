@@ -5,7 +5,7 @@ using System.Collections.Specialized;
 using System.Globalization;
 using System.Web;
 
-namespace LanneVio
+namespace LanneVio.Core
 {
     /// <summary>
     /// Handles general utility methods.

@@ -50,23 +50,23 @@ namespace LanneVio.UI
                     #region ~~~~~~~~~~~~~~~~~~~~~~ Customize each button based on result option ~~~~~~~~~~~~~~~~~~~~~~
 
                     case MelmevexMessageBox.MelmevexMessageBoxResults.OK:
-                        button.Text = Localization.Translation.Label_Ok;
+                        button.Text = LanneVio.Localization.Translation.Label_Ok;
                         button.IconActive = this.GetImage("ActionButtonIcon_Check_Hover_96x96");
                         button.IconInactive = this.GetImage("ActionButtonIcon_Check_Active_96x96");
                         break;
                     case MelmevexMessageBox.MelmevexMessageBoxResults.Cancel:
-                        button.Text = Localization.Translation.Label_Cancel;
+                        button.Text = LanneVio.Localization.Translation.Label_Cancel;
                         button.IconActive = this.GetImage("ActionButtonIcon_X_Hover_96x96");
                         button.IconInactive = this.GetImage("ActionButtonIcon_X_Active_96x96");
                         button.IsCancel = true;
                         break;
                     case MelmevexMessageBox.MelmevexMessageBoxResults.Yes:
-                        button.Text = Localization.Translation.Label_Yes;
+                        button.Text = LanneVio.Localization.Translation.Label_Yes;
                         button.IconActive = this.GetImage("ActionButtonIcon_Check_Hover_96x96");
                         button.IconInactive = this.GetImage("ActionButtonIcon_Check_Active_96x96");
                         break;
                     case MelmevexMessageBox.MelmevexMessageBoxResults.No:
-                        button.Text = Localization.Translation.Label_No;
+                        button.Text = LanneVio.Localization.Translation.Label_No;
                         button.IconActive = this.GetImage("ActionButtonIcon_X_Hover_96x96");
                         button.IconInactive = this.GetImage("ActionButtonIcon_X_Active_96x96");
                         break;

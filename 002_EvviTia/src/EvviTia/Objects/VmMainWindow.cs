@@ -149,7 +149,7 @@ namespace EvviTia.Objects
                 Path.GetDirectoryName(
                     Assembly.GetExecutingAssembly()
                         .Location); //! The directory that this program was started from.
-            SoftwareDefinition = new SoftwareDefinition(string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, new Version(), "", assemblies)
+            SoftwareDefinition = new SoftwareDefinition(string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, new Version(), "", assemblies, new List<string>(), false, "", "")
             {
                 ProductFeatCode = "melmevexNetworkBorrowUtility",
                 LongTitle = "Network License Borrow Utility",

@@ -33,7 +33,7 @@ namespace EvviTia.UI
             catch
             {
                 Objects.VmMainWindow vm = (Objects.VmMainWindow)DataContext;
-                LanneVio.Core.MelmevexMessageBox.Show(vm.SoftwareDefinition.LongTitle, LanneVio.Localization.Translation.Error_OpeningLink, e.Uri.AbsoluteUri, LanneVio.Core.MelmevexMessageBox.MelmevexMessageBoxImages.Warning, null, LanneVio.Core.MelmevexMessageBox.MelmevexMessageBoxResults.Empty, LanneVio.Core.MelmevexMessageBox.MelmevexMessageBoxResults.Empty);
+                LanneVio.Core.MelmevexMessageBox.Show(vm.SoftwareDefinition.LongTitle, LanneVio.Localization.Translation.Error_OpeningLink, e.Uri.AbsoluteUri, LanneVio.Core.MelmevexMessageBox.MelmevexMessageBoxImages.Warning, null, LanneVio.Core.MelmevexMessageBox.MelmevexMessageBoxResults.None, LanneVio.Core.MelmevexMessageBox.MelmevexMessageBoxResults.None);
             }
         }
 
