@@ -123,7 +123,7 @@ namespace LanneVio.Core
                     // when every check passes.
                     if (x != null)
                     {
-                        if (IsLicenseNetwork)
+                        if (IsLicenseStandalone)
                         {
                             if (string.IsNullOrEmpty(LicensePath))
                             {
@@ -139,7 +139,7 @@ namespace LanneVio.Core
                             }
                         }
 
-                        if (IsLicenseStandalone)
+                        if (IsLicenseNetwork)
                         {
                             if (string.IsNullOrEmpty(Port))
                             {

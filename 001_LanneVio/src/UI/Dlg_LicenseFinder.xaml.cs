@@ -9,11 +9,12 @@ namespace LanneVio.UI
     public partial class Dlg_LicenseFinder : Window
     {
         /// <summary>
-        /// Builds the layout defined in the XAML.
+        /// Builds the layout defined in the XAML and binds it to vm.
         /// </summary>
         public Dlg_LicenseFinder(VmLicense vm)
         {
             InitializeComponent();
+            DataContext = vm;
         }
     }
 }

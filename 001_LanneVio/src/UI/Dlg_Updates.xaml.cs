@@ -44,7 +44,7 @@ namespace LanneVio.UI
             {
                 // Any failure to start the link is shown in a message box instead of being raised,
                 // with the link's URL in the message.
-                _ = MelmevexMessageBox.Show(((VmAbout)DataContext).Software.LongTitle, Translation.Error_OpeningLink, e.Uri.AbsoluteUri, MelmevexMessageBox.MelmevexMessageBoxImages.Error, null, MelmevexMessageBox.MelmevexMessageBoxResults.None, MelmevexMessageBox.MelmevexMessageBoxResults.None);
+                _ = MelmevexMessageBox.Show(((VmUpdates)DataContext).LongTitle, Translation.Error_OpeningLink, e.Uri.AbsoluteUri, MelmevexMessageBox.MelmevexMessageBoxImages.Error, null, MelmevexMessageBox.MelmevexMessageBoxResults.None, MelmevexMessageBox.MelmevexMessageBoxResults.None);
             }
         }
     }
