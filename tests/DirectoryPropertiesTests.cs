@@ -1,0 +1,17 @@
+using System;
+using System.IO;
+using LanneVio.Common;
+using Xunit;
+
+namespace LanneVio.Tests
+{
+    public class DirectoryPropertiesTests
+    {
+        [Fact]
+        public void DoesDirectoryHaveWriteAccess_IsTrueForTheTempFolder_AndFalseForAMissingOne()
+        {
+            Assert.True(DirectoryProperties.DoesDirectoryHaveWriteAccess(Path.GetTempPath()));
+            Assert.False(DirectoryProperties.DoesDirectoryHaveWriteAccess(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))));
+        }
+    }
+}
