@@ -301,7 +301,7 @@ namespace EvviTia.Objects
                     if(Lmborrow_BorrowLicense())
                     {
                         IsLicenseBorrowed = true;
-                        LicenseReturnDate = DateTime.Today;
+                        LicenseReturnDate = VmMainWindow.BorrowDate;
                         // Adjusts only the displayed count. The server is not queried again.
                         AvailableLicenses -= 1;
                     }                   
