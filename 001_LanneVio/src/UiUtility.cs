@@ -164,11 +164,12 @@ namespace LanneVio.Core
             dlg.ShowDialog();
         }
 
-        public static void ShowLicenseFinder(string appName)
+        public static string ShowLicenseFinder(string appName)
         {
-            var dlg = new Dlg_LicenseFinder(new VmLicense(appName));
+            var vm = new VmLicense(appName);
+            var dlg = new Dlg_LicenseFinder(vm);
             new WindowInteropHelper(dlg) { Owner = Process.GetCurrentProcess().MainWindowHandle };
-            dlg.ShowDialog();
+            return dlg.ShowDialog() == true ? vm.LicensePath : null;
         }
 
         /// <summary>
