@@ -162,7 +162,7 @@ namespace EvviTia.Objects
 
                     sw.WriteLine(@"cd\");
                     sw.WriteLine(@"cd " + "\"" + exePath + "\"");
-                    sw.WriteLine("lmborrow FLEXRTC " + VmMainWindow.BorrowDate.ToString("dd-MMM-yyyy"));
+                    sw.WriteLine("lmborrow FLEXRTC " + VmMainWindow.BorrowDate.ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture));
                     sw.WriteLine("exit");
 
                     output = sr.ReadToEnd();
@@ -320,6 +320,8 @@ namespace EvviTia.Objects
             {
                 if(Lmborrow_ReturnBorrowedLicense())
                 {
+                    // Gives back the seat that the borrow took from the displayed count.
+                    if (IsLicenseBorrowed) AvailableLicenses += 1;
                     IsLicenseBorrowed = false;
                     LicenseReturnDate = DateTime.Today;
                 }

@@ -19,7 +19,7 @@ namespace EvviTia.Objects
     /// the product load one after another, each waiting on an external process and possibly showing
     /// a message box, so creating it blocks until all of these finish.
     /// </summary>
-    public class VmMainWindow
+    public class VmMainWindow : System.ComponentModel.INotifyPropertyChanged
     {
 
         #region Attributes
@@ -374,9 +374,9 @@ namespace EvviTia.Objects
                         {
                             foreach (MelmevexProductBorrowLicense item in productLicenses)
                             {
-                                // Substring match: a feature code that occurs inside another
-                                // feature's line also matches it, and the last matching line wins.
-                                if (formattedLine[i].Contains(item.FeatureCode))
+                                // The code must stand whole between "Users of " and the colon, so
+                                // a feature whose code holds another's does not match it.
+                                if (formattedLine[i].Contains("Users of " + item.FeatureCode + ":"))
                                 {
                                     // The split keeps empty entries, so the indexes depend on
                                     // exact spacing. For "Users of abc:  (Total of 5 licenses
@@ -481,13 +481,13 @@ namespace EvviTia.Objects
                     {
                         foreach (MelmevexProduct ip in installedProducts)
                         {
-                            // Exact match here, unlike the substring match used for the seat
-                            // counts.
+                            // Exact match here, as for the seat counts.
                             if (item[1] == ip.FeatureCode)
                             {
                                 DateTime tmpDateTime;
                                 // An unparsable date leaves DateTime.MinValue as the return date.
-                                DateTime.TryParse(item[3], out tmpDateTime);
+                                // lmborrow writes English month names whatever the system culture.
+                                DateTime.TryParse(item[3], System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out tmpDateTime);
 
                                 MelmevexProductBorrowLicense tmpProductLicenseState = new MelmevexProductBorrowLicense(
                                     ip.Name,
