@@ -13,5 +13,11 @@ namespace LanneVio.Tests
             Assert.True(DirectoryProperties.DoesDirectoryHaveWriteAccess(Path.GetTempPath()));
             Assert.False(DirectoryProperties.DoesDirectoryHaveWriteAccess(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))));
         }
+
+        [Fact]
+        public void IsFileOpen_IsFalseForAMissingFile()
+        {
+            Assert.False(FileProperties.IsFileOpen(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".txt")));
+        }
     }
 }

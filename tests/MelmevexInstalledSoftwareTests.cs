@@ -41,6 +41,7 @@ namespace LanneVio.Tests
 
                 MelmevexProduct installed = Assert.Single(software.InstalledProducts);
                 Assert.Equal("Trace Profile", installed.Name);
+                Assert.Equal("Trace Profile", string.Format("{0}", installed));
                 Assert.Equal(new DateTime(2024, 3, 5), installed.InstallDate);
                 Assert.Equal("3.1.4", installed.InstalledVersion);
             }

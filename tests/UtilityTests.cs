@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.IO;
 using System.Threading;
 using LanneVio.Core;
 using Xunit;
@@ -24,6 +25,25 @@ namespace LanneVio.Tests
             finally
             {
                 Thread.CurrentThread.CurrentUICulture = before;
+            }
+        }
+
+        [Fact]
+        public void IsDirectoryWritable_ProbesInsideTheFolder_AndLeavesItsNeighboursAlone()
+        {
+            string parent = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            string folder = Path.Combine(parent, "logs");
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(folder + "temp.txt", "kept");
+            try
+            {
+                Assert.True(Utility.IsDirectoryWritable(folder));
+                Assert.Equal("kept", File.ReadAllText(folder + "temp.txt"));
+                Assert.Empty(Directory.GetFiles(folder));
+            }
+            finally
+            {
+                Directory.Delete(parent, true);
             }
         }
     }

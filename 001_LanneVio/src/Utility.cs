@@ -67,7 +67,7 @@ namespace LanneVio.Core
             }
             catch
             {
-                MelmevexMessageBox.Show("Translation.Application_ToolsetName", "Translation.Warning_SiteOpeningError",
+                MelmevexMessageBox.Show(Localization.Translation.Title, Localization.Translation.Error_OpeningLink,
                     link, MelmevexMessageBox.MelmevexMessageBoxImages.Error, null);
             }
         }
@@ -81,8 +81,8 @@ namespace LanneVio.Core
         {
             try
             {
-                File.Create(dirPath + "temp.txt").Close();
-                File.Delete(dirPath + "temp.txt");
+                File.Create(Path.Combine(dirPath, "temp.txt")).Close();
+                File.Delete(Path.Combine(dirPath, "temp.txt"));
             }
             catch (UnauthorizedAccessException)
             {

@@ -30,12 +30,15 @@ namespace LanneVio.Common
         {
             try
             {
-                Directory.Move(path, path);
+                // A folder that another process holds open cannot be renamed; it is moved back at once.
+                string tempPath = path.TrimEnd(Path.DirectorySeparatorChar) + Path.GetRandomFileName();
+                Directory.Move(path, tempPath);
+                Directory.Move(tempPath, path);
                 return false;
             }
             catch (System.Exception)
             {
-                return false;
+                return Directory.Exists(path);
             }
         }
     }
@@ -53,8 +56,8 @@ namespace LanneVio.Common
             }
             catch (IOException)
             {
-                // If some other process is already using the file
-                return true;
+                // If some other process is already using the file; a missing file is not open
+                return File.Exists(filePath);
             }
 
             return false;

@@ -104,9 +104,14 @@ namespace LanneVio.Core
             IsLicenseAuthorized = false;
         }
 
-        public string ToString()
+        public override string ToString()
         {
             return Name;
+        }
+
+        public override int GetHashCode()
+        {
+            return Name?.GetHashCode() ?? 0;
         }
 
         /// <summary>

@@ -79,8 +79,8 @@ namespace LanneVio.Logging
             {
                 foreach (var x in logList)
                 {
-                    // A null element in the list throws here.
-                    w.WriteLine("    I:" + x.ToString());
+                    // A null element writes an empty item line.
+                    w.WriteLine("    I:" + x);
                 }
             }
             else
