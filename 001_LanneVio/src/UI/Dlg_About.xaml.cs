@@ -122,15 +122,18 @@ namespace LanneVio.UI
                 Keyboard.IsKeyDown(Key.Right))
             {
 
-                // EeSetDefaults clears eePlaying before the check below.
+                // EeSetDefaults clears eePlaying, so the state from before it decides between start
+                // and stop.
+                bool eeWasPlaying = eePlaying;
                 EeSetDefaults();
 
-                if (!eePlaying)
+                if (!eeWasPlaying)
 
                 {
 
                     eePlaying = true;
 
+                    eeTimer.Stop();
                     eeTimer = new DispatcherTimer();
 
                     eeTimer.Tick += new EventHandler(EeTimerEvent1);
@@ -156,9 +159,10 @@ namespace LanneVio.UI
                 Keyboard.IsKeyDown(Key.Right))
             {
 
+                bool eeWasPlaying = eePlaying;
                 EeImageDefaults();
 
-                if (!eePlaying)
+                if (!eeWasPlaying)
                 {
 
                     eePlaying = true;
@@ -169,8 +173,9 @@ namespace LanneVio.UI
 
                     PictureTimer.Interval = TimeSpan.FromSeconds(3);
 
-                    // PictureTimer is created once with the dialog, so each pass through here adds
-                    // one more Tick handler.
+                    // PictureTimer is created once with the dialog, so the handler from an earlier
+                    // pass is removed before it is added again.
+                    PictureTimer.Tick -= new EventHandler(Tick);
                     PictureTimer.Tick += new EventHandler(Tick);
 
                     PictureTimer.Start();
@@ -194,7 +199,7 @@ namespace LanneVio.UI
 
         {
 
-            if (Canvas.GetRight(ImgEasterEgg1) > 600)
+            if (Canvas.GetLeft(ImgEasterEgg1) > 600)
 
             {
 
@@ -263,11 +268,12 @@ namespace LanneVio.UI
 
             eeImgList.Add("pack://application:,,,/LanneVio;component/Resources/Easter-Egg-5.jpg");
 
+            Images.Clear();
+
             for (int i = 0; i < eeImgList.Count; i++)
 
             {
 
-                // Images is not cleared here, so each call appends another three entries.
                 Images.Add(new BitmapImage(new Uri(eeImgList[i])));
 
             }
@@ -280,6 +286,7 @@ namespace LanneVio.UI
             // With three images the index runs 1, 2, 0, 1. An empty Images list makes the modulo
             // throw DivideByZeroException.
             ImageNumber = (ImageNumber + 1) % Images.Count;
+            this.ImgEasterEgg2.Source = Images[ImageNumber];
             this.ShowNextImage(ImgEasterEgg2);
         }
 
@@ -304,19 +311,20 @@ namespace LanneVio.UI
             scaleanim.From = 0.1;
             scaleanim.To = 1.2;
             sb.Children.Add(scaleanim);
-            Storyboard.SetTargetProperty(scaleanim, new PropertyPath("RenderTransform.ScaleX"));
-            Storyboard.SetTargetProperty(scaleanim, new PropertyPath("RenderTransform.ScaleY"));
+            Storyboard.SetTargetProperty(scaleanim, new PropertyPath("RenderTransform.Children[0].ScaleX"));
+            Storyboard.SetTargetProperty(scaleanim, new PropertyPath("RenderTransform.Children[0].ScaleY"));
             Storyboard.SetTarget(scaleanim, img);
 
             RotateTransform rtm = new RotateTransform();
             img.RenderTransformOrigin = new Point(0.1, 0.1);
-            img.RenderTransform = rtm;
+            // The rotation joins the scale in one group, so both animation paths resolve.
+            img.RenderTransform = new TransformGroup { Children = { scale, rtm } };
             DoubleAnimation rotateAnim = new DoubleAnimation();
-            scaleanim.Duration = TimeSpan.FromSeconds(10);
-            scaleanim.From = 0;
-            scaleanim.To = 720;
+            rotateAnim.Duration = TimeSpan.FromSeconds(10);
+            rotateAnim.From = 0;
+            rotateAnim.To = 720;
             sb.Children.Add(rotateAnim);
-            Storyboard.SetTargetProperty(rotateAnim, new PropertyPath("RotateTransform.Angle"));
+            Storyboard.SetTargetProperty(rotateAnim, new PropertyPath("RenderTransform.Children[1].Angle"));
             Storyboard.SetTarget(rotateAnim, img);
 
             DoubleAnimation fadeOutAnimation = new DoubleAnimation(0, 1, TimeSpan.FromSeconds(10));
