@@ -137,7 +137,7 @@ namespace LanneVio.Core
             }
             catch (Exception ex)
             {
-                MelmevexMessageBox.Show(applicationShortName, "CommonResources.Warning_LinkError", ex.Message, MelmevexMessageBox.MelmevexMessageBoxImages.Error, null);
+                MelmevexMessageBox.Show(applicationShortName, Translation.Error_OpeningLink, ex.Message, MelmevexMessageBox.MelmevexMessageBoxImages.Error, null);
             }
         }
 
@@ -182,7 +182,7 @@ namespace LanneVio.Core
                 new List<MelmevexMessageBox.MelmevexMessageBoxResults>
                     {MelmevexMessageBox.MelmevexMessageBoxResults.OK, MelmevexMessageBox.MelmevexMessageBoxResults.Cancel},
                 MelmevexMessageBox.MelmevexMessageBoxResults.OK, MelmevexMessageBox.MelmevexMessageBoxResults.Cancel);
-            new WindowInteropHelper(dlg) { Owner = Process.GetCurrentProcess().MainWindowHandle };
+            new WindowInteropHelper(dlg) { Owner = ownerWindow != null ? new WindowInteropHelper(ownerWindow).Handle : Process.GetCurrentProcess().MainWindowHandle };
             dlg.ShowDialog();
             return dlg.Result;
         }
@@ -193,7 +193,7 @@ namespace LanneVio.Core
                 new List<MelmevexMessageBox.MelmevexMessageBoxResults>
                     {MelmevexMessageBox.MelmevexMessageBoxResults.OK, MelmevexMessageBox.MelmevexMessageBoxResults.Cancel},
                 MelmevexMessageBox.MelmevexMessageBoxResults.OK, MelmevexMessageBox.MelmevexMessageBoxResults.Cancel);
-            new WindowInteropHelper(dlg) { Owner = Process.GetCurrentProcess().MainWindowHandle };
+            new WindowInteropHelper(dlg) { Owner = ownerWindow != null ? new WindowInteropHelper(ownerWindow).Handle : Process.GetCurrentProcess().MainWindowHandle };
             dlg.ShowDialog();
             return dlg.Result;
         }
@@ -204,7 +204,7 @@ namespace LanneVio.Core
                 new List<MelmevexMessageBox.MelmevexMessageBoxResults>
                     {MelmevexMessageBox.MelmevexMessageBoxResults.OK, MelmevexMessageBox.MelmevexMessageBoxResults.Cancel},
                 MelmevexMessageBox.MelmevexMessageBoxResults.OK, MelmevexMessageBox.MelmevexMessageBoxResults.Cancel);
-            new WindowInteropHelper(dlg) { Owner = Process.GetCurrentProcess().MainWindowHandle };
+            new WindowInteropHelper(dlg) { Owner = ownerWindow != null ? new WindowInteropHelper(ownerWindow).Handle : Process.GetCurrentProcess().MainWindowHandle };
             dlg.ShowDialog();
             return dlg.Result;
         }
@@ -219,7 +219,7 @@ namespace LanneVio.Core
                 new List<MelmevexMessageBox.MelmevexMessageBoxResults>
                     {MelmevexMessageBox.MelmevexMessageBoxResults.Yes, MelmevexMessageBox.MelmevexMessageBoxResults.No},
                 MelmevexMessageBox.MelmevexMessageBoxResults.Yes, MelmevexMessageBox.MelmevexMessageBoxResults.No);
-            new WindowInteropHelper(dlg) { Owner = Process.GetCurrentProcess().MainWindowHandle };
+            new WindowInteropHelper(dlg) { Owner = ownerWindow != null ? new WindowInteropHelper(ownerWindow).Handle : Process.GetCurrentProcess().MainWindowHandle };
             dlg.ShowDialog();
             return dlg.Result;
         }

@@ -97,7 +97,7 @@ namespace LanneVio.AdskVersionControl
             }
             else
             {
-                if (!CheckVersionString(AcCoreConsoleVersion).Success)
+                if (CheckVersionString(AcCoreConsoleVersion).Success)
                 {
                     if (IsAcadVersionInstalled(AcCoreConsoleVersion))
                     {
@@ -302,6 +302,7 @@ namespace LanneVio.AdskVersionControl
                 if (acadRegKey != null)
                 {
                     isInstalled = true;
+                    acadRegKey.Dispose();
                 }
             }
             catch (Exception exc)

@@ -9,7 +9,7 @@ namespace LanneVio.Converters
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
             object targetObj = value;
-            if (File.Exists(value.ToString()))
+            if (File.Exists(value?.ToString()))
             {
                 string fileName = Path.GetFileName(value.ToString());
                 string directory = Path.GetDirectoryName(value.ToString());

@@ -57,12 +57,12 @@ namespace LanneVio.Core
         private List<MelmevexProduct> SoftwareList()
         {
             List<MelmevexProduct> products = new List<MelmevexProduct>();
-            // Splitting on '\n' leaves '\r' at the end of CRLF lines, which is why the text fields
-            // below trim it.
+            // Splitting on '\n' leaves '\r' at the end of CRLF lines, so each line is trimmed of it
+            // before the image source is split off.
             string[] allProducts = Resources.App_List.Split('\n');
             foreach (var s in allProducts)
             {
-                string[] app = s.Split('{');
+                string[] app = s.TrimEnd('\r').Split('{');
                 if (app[0].StartsWith("\""))
                 {
                     string[] app1 = app[0].TrimEnd('\r').TrimStart('"').Split('"');
@@ -102,10 +102,13 @@ namespace LanneVio.Core
             string path = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\";
             RegistryKey key = reg.OpenSubKey(path, RegistryKeyPermissionCheck.ReadSubTree, RegistryRights.ExecuteKey);
             OutputRegKey(key);
+            key?.Dispose();
 
             path = @"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall";
             key = reg.OpenSubKey(path, RegistryKeyPermissionCheck.ReadSubTree, RegistryRights.ExecuteKey);
             OutputRegKey(key);
+            key?.Dispose();
+            reg.Dispose();
         }
 
         /// <summary>

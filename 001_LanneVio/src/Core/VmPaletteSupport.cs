@@ -103,7 +103,6 @@ namespace LanneVio.Core
                 // hack because of this: https://github.com/dotnet/corefx/issues/10361
                 if (RuntimeInformation.IsOSPlatform(OSPlatform.Windows))
                 {
-                    _websiteURL = _websiteURL.Replace("&", "^&");
                     Process.Start(new ProcessStartInfo(_websiteURL) { UseShellExecute = true });
                 }
                 else if (RuntimeInformation.IsOSPlatform(OSPlatform.Linux))
